@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.BlkUtility {
 	using System.Collections.Generic;
 
 	using Microsoft.Practices.Composite.Events;
-	using Microsoft.Practices.Unity;
+	using Unity;
 
 	#region Enumerations
 	#endregion

@@ -1,9 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
-using BelneLia.CydaRa.CxsClientSim;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Utility.BlkUtility

@@ -1,6 +1,6 @@
 using BelneLia.AspenCxs.CxsViewModel.CompositeEvents;
 using BelneLia.AspenCxs.CxsViewModel.ViewData;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

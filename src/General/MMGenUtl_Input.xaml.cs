@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using System.ComponentModel;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using System.Windows.Threading;

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex;
 namespace BelneLia.LanroVex.MMForms.Utility.General

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.AspenCxs.CxsViewModel;
 namespace BelneLia.LanroVex.MMForms.Utility.General
 {
     public class MMGenUtl_Input_EOOpti_ViewModel: MMTabPageViewModel

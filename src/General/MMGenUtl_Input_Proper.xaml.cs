@@ -1,13 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.Engineering.GlobalResourceDeclarations;
-using BelneLia.LanroVex.ResourceLibrary.Localization;
-using BelneLia.CydaRa.CxsRuntimeWrapper;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Engineering.WpfControls.Converters;
-using Microsoft.Practices.Composite.Presentation.Commands;
-using BelneLia.LanroVex.MMControls.StatePropertyBuilders;
+using BelneLia.AspenCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 
 
@@ -33,6 +27,70 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             InitializeComponent();
         }
 
+        #endregion
+    }
+
+    /// <summary>
+    /// Provides dynamic data for the MMGenUtl_Input_Proper controls: one combo a block-options
+    /// input (property method, Henry components, chemistry ID, simulation approach, free-water
+    /// property method, water solubility).
+    /// </summary>
+    public class MMGenUtl_Input_Proper_ViewModel : MMTabPageViewModel
+    {
+        #region property registration
+
+        public static readonly CxvPropertyDeclaration cboPropMethod_var1_Property =
+            CxvPropertyDeclaration.Register("cboPropMethod_var1", typeof(MMGenUtl_Input_Proper_ViewModel), new CxvVariableProperty
+            {
+                DataPath = "@main.Input.OPSETNAME",
+                ExposeAs = CxvVariableTypeCode.SPECIFICATION,
+            });
+
+        public static readonly CxvPropertyDeclaration cboHenryComps_var1_Property =
+            CxvPropertyDeclaration.Register("cboHenryComps_var1", typeof(MMGenUtl_Input_Proper_ViewModel), new CxvVariableProperty
+            {
+                DataPath = "@main.Input.HENRY_COMPS",
+                ExposeAs = CxvVariableTypeCode.SPECIFICATION,
+            });
+
+        public static readonly CxvPropertyDeclaration cboChemId_var1_Property =
+            CxvPropertyDeclaration.Register("cboChemId_var1", typeof(MMGenUtl_Input_Proper_ViewModel), new CxvVariableProperty
+            {
+                DataPath = "@main.Input.CHEMISTRY",
+                ExposeAs = CxvVariableTypeCode.SPECIFICATION,
+            });
+
+        public static readonly CxvPropertyDeclaration cboSimApp_var1_Property =
+            CxvPropertyDeclaration.Register("cboSimApp_var1", typeof(MMGenUtl_Input_Proper_ViewModel), new CxvVariableProperty
+            {
+                DataPath = "@main.Input.TRUE_COMPS",
+                ExposeAs = CxvVariableTypeCode.SPECIFICATION,
+            });
+
+        public static readonly CxvPropertyDeclaration cboFreeWatProp_var1_Property =
+            CxvPropertyDeclaration.Register("cboFreeWatProp_var1", typeof(MMGenUtl_Input_Proper_ViewModel), new CxvVariableProperty
+            {
+                DataPath = "@main.Input.FREE_WATER",
+                ExposeAs = CxvVariableTypeCode.SPECIFICATION,
+            });
+
+        public static readonly CxvPropertyDeclaration cboWaterSol_var1_Property =
+            CxvPropertyDeclaration.Register("cboWaterSol_var1", typeof(MMGenUtl_Input_Proper_ViewModel), new CxvVariableProperty
+            {
+                DataPath = "@main.Input.SOLU_WATER",
+                ExposeAs = CxvVariableTypeCode.SPECIFICATION,
+            });
+
+        #endregion
+
+        #region property access
+
+        public object cboPropMethod_var1 { get { return GetValue(cboPropMethod_var1_Property); } }
+        public object cboHenryComps_var1 { get { return GetValue(cboHenryComps_var1_Property); } }
+        public object cboChemId_var1 { get { return GetValue(cboChemId_var1_Property); } }
+        public object cboSimApp_var1 { get { return GetValue(cboSimApp_var1_Property); } }
+        public object cboFreeWatProp_var1 { get { return GetValue(cboFreeWatProp_var1_Property); } }
+        public object cboWaterSol_var1 { get { return GetValue(cboWaterSol_var1_Property); } }
         #endregion
     }
 

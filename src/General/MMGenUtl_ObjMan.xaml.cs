@@ -1,6 +1,6 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace BelneLia.LanroVex.MMForms.Utility.General
 {
@@ -22,8 +22,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
 
     public class MMGenUtl_Result_ViewModel : MMTabPageViewModel
     {
-        public static readonly CydaRa.CxsViewModel.CxvPropertyDeclaration utl_usage_Property = CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("utl_usage", typeof(MMGenUtl_Result_ViewModel),
-            new CydaRa.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.UTL_USAGE" });
+        public static readonly AspenCxs.CxsViewModel.CxvPropertyDeclaration utl_usage_Property = AspenCxs.CxsViewModel.CxvPropertyDeclaration.Register("utl_usage", typeof(MMGenUtl_Result_ViewModel),
+            new AspenCxs.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.UTL_USAGE" });
         public object utl_usage
         {
             get
@@ -32,8 +32,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             }
         }
 
-        public static readonly CydaRa.CxsViewModel.CxvPropertyDeclaration temp_Property = CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("temp", typeof(MMGenUtl_Result_ViewModel),
-            new CydaRa.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.UTL_IN_TEMP" });
+        public static readonly AspenCxs.CxsViewModel.CxvPropertyDeclaration temp_Property = AspenCxs.CxsViewModel.CxvPropertyDeclaration.Register("temp", typeof(MMGenUtl_Result_ViewModel),
+            new AspenCxs.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.UTL_IN_TEMP" });
         public object temp
         {
             get
@@ -42,8 +42,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             }
         }
 
-        public static readonly CydaRa.CxsViewModel.CxvPropertyDeclaration pres_Property = CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("pres", typeof(MMGenUtl_Result_ViewModel),
-            new CydaRa.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.UTL_IN_PRES" });
+        public static readonly AspenCxs.CxsViewModel.CxvPropertyDeclaration pres_Property = AspenCxs.CxsViewModel.CxvPropertyDeclaration.Register("pres", typeof(MMGenUtl_Result_ViewModel),
+            new AspenCxs.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.UTL_IN_PRES" });
         public object pres
         {
             get
@@ -52,8 +52,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             }
         }
 
-        public static readonly CydaRa.CxsViewModel.CxvPropertyDeclaration hcvalue_Property = CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("hcvalue", typeof(MMGenUtl_Result_ViewModel),
-            new CydaRa.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.HCOOL_VALUE" });
+        public static readonly AspenCxs.CxsViewModel.CxvPropertyDeclaration hcvalue_Property = AspenCxs.CxsViewModel.CxvPropertyDeclaration.Register("hcvalue", typeof(MMGenUtl_Result_ViewModel),
+            new AspenCxs.CxsViewModel.CxvVariableProperty() { DataPath = "@main.Output.HCOOL_VALUE" });
         public object hcvalue
         {
             get
@@ -62,7 +62,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             }
         }
 
-        public static readonly CydaRa.CxsViewModel.CxvPropertyDeclaration tab0_var_Property = CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("tab0_var", typeof(MMGenUtl_Result_ViewModel), new CydaRa.CxsViewModel.CxvTabItemProperty()
+        public static readonly AspenCxs.CxsViewModel.CxvPropertyDeclaration tab0_var_Property = AspenCxs.CxsViewModel.CxvPropertyDeclaration.Register("tab0_var", typeof(MMGenUtl_Result_ViewModel), new AspenCxs.CxsViewModel.CxvTabItemProperty()
         {
            AccessibleDataPaths = {"@utl_usage"}
         });
@@ -75,7 +75,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             }
         }
 
-        public static readonly CydaRa.CxsViewModel.CxvPropertyDeclaration tab1_var_Property = CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("tab1_var", typeof(MMGenUtl_Result_ViewModel), new CydaRa.CxsViewModel.CxvTabItemProperty()
+        public static readonly AspenCxs.CxsViewModel.CxvPropertyDeclaration tab1_var_Property = AspenCxs.CxsViewModel.CxvPropertyDeclaration.Register("tab1_var", typeof(MMGenUtl_Result_ViewModel), new AspenCxs.CxsViewModel.CxvTabItemProperty()
         {
             AccessibleDataPaths = { "@hcvalue", "@pres", "@temp" }
         });
