@@ -29,7 +29,7 @@ namespace BelneLia.AspenCxs
             Name = name;
         }
 
-        public CxsProvider Provider { get; }
+        internal CxsProvider Provider { get; }
         public CxsNode Parent { get; }
         public string Name { get; private set; }
         public object Value { get; set; }
@@ -84,7 +84,7 @@ namespace BelneLia.AspenCxs
 
         private static CxvActionResult Fail(string error) => new CxvActionResult { Error = error };
 
-        public CxsNode Add(string name)
+        internal CxsNode Add(string name)
         {
             var node = new CxsNode(Provider, this, name);
             Children.Add(node);
@@ -114,7 +114,7 @@ namespace BelneLia.AspenCxs
         public void Export(string fileName) => Provider.OnExported(fileName, ToText());
 
         /// <summary>The subtree as text: a line a node, "name = value", indented by depth.</summary>
-        public string ToText()
+        private string ToText()
         {
             var text = new StringBuilder();
             Write(text, 0);

@@ -1,5 +1,5 @@
-// Stand-in for the WPF controls of the host's control library (BelneLia.LanroVex.MMControls), which
-// cannot be had: each is a plain subclass of the WPF control it stands for.
+// Stand-in for the WPF controls of the host's control library (BelneLia.LanroVex.MMControls), each a
+// plain subclass of the WPF control it stands for, and for the host's clipboard access; neither can be had.
 using System;
 using System.Windows;
 using System.Windows.Controls;
