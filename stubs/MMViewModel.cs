@@ -190,7 +190,7 @@ namespace BelneLia.LanroVex.MMControls
         /// <summary>Runs a node action; a failure is shown to the user.</summary>
         private bool Invoke(string path, string action, params object[] args)
         {
-            CxvActionResult result = ResolvedCxsProvider.Invoke(path, action, args);
+            CxvActionResult result = InvokeAction(path, action, false, args);
             if (!result.Succeeded)
                 ShowMessageBox(new ShowMessageBoxEventArgs { Message = result.Error, Title = ResolvedCxsProvider.GetI18nApplicationName() });
             return result.Succeeded;

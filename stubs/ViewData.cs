@@ -26,6 +26,12 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
         protected MMViewModel Owner { get; }
 
         public bool IsEnabled => isEnabledCondition == null || isEnabledCondition.Evaluate(Owner);
+
+        /// <summary>Writes a value (attribute null) or an attribute at the owner's expanded data path.</summary>
+        protected void Write(string dataPath, object value, string attribute = null)
+        {
+            Owner.ResolvedCxsProvider.Set(Owner.ExpandDataPath(dataPath), value, attribute);
+        }
     }
 
     /// <summary>A variable: its value (or, exposed as String, REF_TEXT or Block, the node's id), its text and option list.</summary>
@@ -53,7 +59,7 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
                         return Owner.ExpandDataPathAndGet(definition.DataPath, definition.DataAttribute);
                 }
             }
-            set { Owner.ResolvedCxsProvider.Set(Owner.ExpandDataPath(definition.DataPath), value, definition.DataAttribute); }
+            set { Write(definition.DataPath, value, definition.DataAttribute); }
         }
 
         public string Text
@@ -93,7 +99,7 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
                     return true;
                 return stored == CxsConverter.ValueToString(definition.FalseValue) ? false : definition.DefaultValue;
             }
-            set { Owner.ResolvedCxsProvider.Set(Owner.ExpandDataPath(definition.DataPath), value ? definition.TrueValue : definition.FalseValue); }
+            set { Write(definition.DataPath, value ? definition.TrueValue : definition.FalseValue); }
         }
     }
 
@@ -140,7 +146,7 @@ namespace BelneLia.AspenCxs.CxsViewModel.ViewData
             set
             {
                 foreach (CxvMultiMapValue written in value.Values)
-                    Owner.ResolvedCxsProvider.Set(Owner.ExpandDataPath(VariablePath(written)), written.Value);
+                    Write(VariablePath(written), written.Value);
             }
         }
 

@@ -25,6 +25,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
             AddUtility("CW", "WATER", "Input incomplete", "Cooling water");
             AddUtility("OLD", "GAS", "Input complete", "Retired");
             host.Tree.Find(Folder + ".OLD").Hidden = true;
+            host.Tree.AddCustomAction("Top.appModelV8.Custom Actions", "HappNode", args => host.Tree.Find((string)args[0]));
             manager = host.Open<MMGenUtl_ObjMan_ViewModel>(Folder);
         }
 
@@ -89,7 +90,6 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
         {
             var exported = new List<string>();
             host.Tree.Exported += (file, text) => exported.Add(text);
-            host.Tree.AddCustomAction("Top.appModelV8.Custom Actions", "HappNode", args => host.Tree.Find((string)args[0]));
             Select(0, 1);
 
             manager.cmdEdit_Command.Execute(null);
@@ -169,7 +169,6 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
         {
             var exported = new List<(string File, string Text)>();
             host.Tree.Exported += (file, text) => exported.Add((file, text));
-            host.Tree.AddCustomAction("Top.appModelV8.Custom Actions", "HappNode", args => host.Tree.Find((string)args[0]));
             Select(1);
 
             manager.cmdExport_Command.Execute(null);
