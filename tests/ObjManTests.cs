@@ -100,6 +100,16 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
         }
 
         [Fact]
+        public void DeleteAndDoubleClickBeforeAnySelectionDoNothing()
+        {
+            manager.cmdDelete_Command.Execute(null);
+            manager.grid_RowDoubleClickCommand.Execute(null);
+
+            Assert.Equal(new[] { "LP", "CW", "OLD" }, host.Tree.Find(Folder).Children.Select(child => child.Name));
+            Assert.Empty(host.Visited);
+        }
+
+        [Fact]
         public void DeleteRemovesTheSelectedUtilities()
         {
             Select(0, 1);

@@ -898,9 +898,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
 
             // Get a copy of the SelectedRowsArray to avoid enumeration problem
             List<int> tmpSelectedRows = new List<int>();
-            // SelectedRowIndexes must be set before any command runs; a null collection makes this
-            // loop throw.
-            foreach (var row in this.SelectedRowIndexes)
+            // Until the grid sets SelectedRowIndexes nothing is selected.
+            foreach (var row in this.SelectedRowIndexes ?? new ObservableCollection<int>())
             {
                 tmpSelectedRows.Add(row);
             }
