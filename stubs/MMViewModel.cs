@@ -179,12 +179,15 @@ namespace BelneLia.LanroVex.MMControls
 
         private static MemoryStream TextStream(string text) => new MemoryStream(Encoding.UTF8.GetBytes(text));
 
+        /// <summary>Runs the action on each child, then re-runs UpdateData (refresh) or refreshes the display.</summary>
         private void InvokeOnChildren(string path, string action, IEnumerable<string> ids, bool refresh)
         {
             foreach (string id in ids)
                 Invoke(path, action, id);
             if (refresh)
                 UpdateAll();
+            else
+                UpdateDisplay(null);
         }
 
         /// <summary>Runs a node action; a failure is shown to the user.</summary>

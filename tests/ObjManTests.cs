@@ -112,9 +112,13 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
         [Fact]
         public void DeleteRemovesTheSelectedUtilities()
         {
+            var changed = new List<string>();
+            manager.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
             Select(0, 1);
+            changed.Clear();
             manager.cmdDelete_Command.Execute(null);
 
+            Assert.NotEmpty(changed);
             Assert.Empty(Rows);
             Assert.Equal(new[] { "OLD" }, host.Tree.Find(Folder).Children.Select(child => child.Name));
         }
@@ -122,8 +126,12 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
         [Fact]
         public void HideLeavesTheGridAndRevealBringsBackWhatTheUserPicks()
         {
+            var changed = new List<string>();
+            manager.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
             Select(0);
+            changed.Clear();
             manager.cmdHide_Command.Execute(null);
+            Assert.NotEmpty(changed);
             Assert.Equal(new[] { "CW" }, Ids);
 
             host.Answer = new[] { "LP" };
