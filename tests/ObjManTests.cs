@@ -176,6 +176,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
             manager.cmdRename_Command.Execute(null);
             host.Answer = "";
             manager.cmdRename_Command.Execute(null);
+            host.Answer = "LP";
+            manager.cmdRename_Command.Execute(null);
 
             Assert.Equal(2, host.Messages.Count);
             Assert.Contains("CW", host.Messages[0]);
