@@ -68,7 +68,7 @@ namespace BelneLia.AspenCxs
                 return Fail(Path + " has no child " + id + ".");
             if ((action == "InsertChild" || action == "RenameChild") && newName.Length == 0)
                 return Fail("Enter a name.");
-            if ((action == "InsertChild" || action == "RenameChild") && Child(newName) != null && (action == "InsertChild" || newName != id))
+            if ((action == "InsertChild" || action == "RenameChild" && newName != id) && Child(newName) != null)
                 return Fail("The name " + newName + " is already in use.");
 
             switch (action)
