@@ -392,7 +392,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
     /// </summary>
     public static readonly CxvPropertyDeclaration MMComboBox2_var1_Property = CxvPropertyDeclaration.Register(nameof(MMComboBox2_var1), typeof(MMGenUtl_Input_Carbon_ViewModel), new CxvVariableProperty
     {
-      ExposeAs = CxvVariableTypeCode.SPECIFICATION /* 2 */,
+      ExposeAs = CxvVariableTypeCode.SPECIFICATION,
       DataPath = "@main.Input.FUELSOURCE",
       IsEnabledCondition = new CxvLogicalTest
       {
@@ -411,7 +411,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
     /// </summary>
     public static readonly CxvPropertyDeclaration MMComboBox1_var1_Property = CxvPropertyDeclaration.Register(nameof(MMComboBox1_var1), typeof(MMGenUtl_Input_Carbon_ViewModel), new CxvVariableProperty
     {
-      ExposeAs = CxvVariableTypeCode.SPECIFICATION /* 2 */,
+      ExposeAs = CxvVariableTypeCode.SPECIFICATION,
       DataPath = "@main.Input.FACTORSOURCE",
       IsEnabledCondition = new CxvLogicalTest
       {
@@ -489,9 +489,9 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
     /// </summary>
     public static readonly CxvPropertyDeclaration MMComboBox3_var1_Property = CxvPropertyDeclaration.Register(nameof(MMComboBox3_var1), typeof(MMGenUtl_Input_Carbon_ViewModel), new CxvVariableProperty
     {
-      ExposeAs = CxvVariableTypeCode.SPECIFICATION /* 2 */,
+      ExposeAs = CxvVariableTypeCode.SPECIFICATION,
       DataPath = "@main.Input.EMBASIS",
-      DisplayedCase = CxsDisplayedCase.LOWERCASE /* 2 */
+      DisplayedCase = CxsDisplayedCase.LOWERCASE
     });
     public object                                                     MMComboBox3_var1
     {
@@ -504,7 +504,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
       #region Public (Static) Property ReadOnly: txtXomponent_var1
       public static readonly CxvPropertyDeclaration txtXomponent_var1_Property = CxvPropertyDeclaration.Register(nameof(txtXomponent_var1), typeof(grdComposition_GridData_ItemTemplate), new CxvVariableProperty
       {
-        ExposeAs = CxvVariableTypeCode.REF_TEXT /* 6 */,
+        ExposeAs = CxvVariableTypeCode.REF_TEXT,
         DataPath = "@main.Input.EMFRAC.@COMP"
       });
       public object                                                     txtXomponent_var1

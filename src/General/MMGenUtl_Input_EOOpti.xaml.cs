@@ -62,7 +62,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
         {
             get
             {
-                return (object)this.GetValue(MMComboBox1_MultiMap_Property);
+                return this.GetValue(MMComboBox1_MultiMap_Property);
             }
         }
         
@@ -73,7 +73,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
         {
             get
             {
-                return (object)this.GetValue(MMComboBox6_MultiMap_Property);
+                return this.GetValue(MMComboBox6_MultiMap_Property);
             }
         }
     }

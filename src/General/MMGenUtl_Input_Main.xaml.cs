@@ -10,7 +10,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
     public partial class MMGenUtl_Input_Main : MMTabPage
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="T:MMGenUtl_Input_Main" /> class.
+        /// Initializes a new instance of the <see cref="MMGenUtl_Input_Main" /> class.
         /// </summary>
         public MMGenUtl_Input_Main()
         {

@@ -611,11 +611,10 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
                                 // Convert back to Cxs value
                                 try
                                 {
-                                    Object isPastable;
                                     // A provider exception is swallowed on purpose so that a bad
                                     // query falls through to the permissive result rather than
                                     // breaking the CanPaste binding.
-                                    isPastable = this.ResolvedCxsProvider.BatchGet(cpath, "action_status", "CanPaste:" + selectedProperty);
+                                    object isPastable = this.ResolvedCxsProvider.BatchGet(cpath, "action_status", "CanPaste:" + selectedProperty);
                                     BelneLia.AspenCxs.CxsActionStatusDetails actionStatus = BelneLia.AspenCxs.CxsConverter.ValueToActionStatusDetails(isPastable);
                                     return actionStatus.CanInvoke;
                                 }
