@@ -120,7 +120,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
             Assert.Equal(new[] { "Temperature", "Vapor fraction" }, ((CxvSpecPropertyData)specif.spcSpec1).Selected.Select(option => option.Display));
             Assert.Equal(new[] { "Temperature", "Degrees of subcooling" }, ((CxvSpecPropertyData)specif.MMSpec1).Selected.Select(option => option.Display));
             var rows = Rows<MMGenUtl_Input_Specif_ViewModel.grdComposition_GridData_ItemTemplate>(specif.grdComposition_GridData);
-            Assert.Equal(new object[] { "WATER", 0.9, "CO2", 0.1 }, rows.SelectMany(row => new[] { Variable(row.txtXomponent_var1).Value, Variable(row.txtValue_var1).Value }));
+            Assert.Equal(new object[] { "WATER", 0.9, "CO2", 0.1 }, rows.SelectMany(row => new[] { Variable(row.txtComponent_var1).Value, Variable(row.txtValue_var1).Value }));
         }
 
         [Fact]
@@ -234,7 +234,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.Tests
             Assert.True(((CxvPropertyData)carbon.fraComposition_state).IsEnabled);
             Assert.Equal("mass", Variable(carbon.MMComboBox3_var1).Text);
             var row = Assert.Single(Rows<MMGenUtl_Input_Carbon_ViewModel.grdComposition_GridData_ItemTemplate>(carbon.grdComposition_GridData));
-            Assert.Equal(new object[] { "CO2", 0.5 }, new[] { Variable(row.txtXomponent_var1).Value, Variable(row.txtValue_var1).Value });
+            Assert.Equal(new object[] { "CO2", 0.5 }, new[] { Variable(row.txtComponent_var1).Value, Variable(row.txtValue_var1).Value });
         }
 
         [Fact]

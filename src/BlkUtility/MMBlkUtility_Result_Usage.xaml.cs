@@ -98,7 +98,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.BlkUtility
             : base()
         {
 
-            // Instanciate view model.
+            // Instantiate view model.
             ViewModelType = typeof(MMBlkUtility_Result_Usage_ViewModel);
 
             InitializeComponent();

@@ -501,21 +501,21 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
     #region (Nested) Array Element: grdComposition_GridData
     public class grdComposition_GridData_ItemTemplate : MMViewModel
     {
-      #region Public (Static) Property ReadOnly: txtXomponent_var1
-      public static readonly CxvPropertyDeclaration txtXomponent_var1_Property = CxvPropertyDeclaration.Register(nameof(txtXomponent_var1), typeof(grdComposition_GridData_ItemTemplate), new CxvVariableProperty
+      #region Public (Static) Property ReadOnly: txtComponent_var1
+      public static readonly CxvPropertyDeclaration txtComponent_var1_Property = CxvPropertyDeclaration.Register(nameof(txtComponent_var1), typeof(grdComposition_GridData_ItemTemplate), new CxvVariableProperty
       {
         ExposeAs = CxvVariableTypeCode.REF_TEXT,
         DataPath = "@main.Input.EMFRAC.@COMP"
       });
-      public object                                                     txtXomponent_var1
+      public object                                                     txtComponent_var1
       {
-        get { return GetValue(txtXomponent_var1_Property); }
+        get { return GetValue(txtComponent_var1_Property); }
       }
       #endregion
 
       #region Public (Static) Property ReadOnly: txtValue_var1
       /// <summary>
-      /// Same path as txtXomponent_var1 but with no ExposeAs, so this cell carries the entry's
+      /// Same path as txtComponent_var1 but with no ExposeAs, so this cell carries the entry's
       /// value.
       /// </summary>
       public static readonly CxvPropertyDeclaration txtValue_var1_Property = CxvPropertyDeclaration.Register(nameof(txtValue_var1), typeof(grdComposition_GridData_ItemTemplate), new CxvVariableProperty

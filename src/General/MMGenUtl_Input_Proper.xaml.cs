@@ -356,8 +356,8 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             /// the entry's text form, which serves as the component column. Without ExposeAs it
             /// would expose the numeric fraction, and both columns would show the value.
             /// </summary>
-            public static readonly CxvPropertyDeclaration txtXomponent_var1_Property =
-                CxvPropertyDeclaration.Register("txtXomponent_var1", typeof(MMGenUtl_Input_Specif_ViewModel.grdComposition_GridData_ItemTemplate), new CxvVariableProperty
+            public static readonly CxvPropertyDeclaration txtComponent_var1_Property =
+                CxvPropertyDeclaration.Register("txtComponent_var1", typeof(MMGenUtl_Input_Specif_ViewModel.grdComposition_GridData_ItemTemplate), new CxvVariableProperty
                 {
                     DataPath = "@main.Input.FRAC.@COMP",
                     ExposeAs = CxvVariableTypeCode.String,
@@ -369,7 +369,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
             /// through these properties.
             /// </summary>
             public object txtValue_var1 { get { return GetValue(txtValue_var1_Property); } }
-            public object txtXomponent_var1 { get { return GetValue(txtXomponent_var1_Property); } }
+            public object txtComponent_var1 { get { return GetValue(txtComponent_var1_Property); } }
         }
         #endregion
 

@@ -332,10 +332,10 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
         private void cmdRename_CommandExecute(object parameter)
         {
             // The count is read once so both checks and the message use the same value.
-            int allSenSelectedRecordsCount = this.AllSelectedRecordsCount;
+            int selectedRecordsCount = this.AllSelectedRecordsCount;
             // Unlike other commands, rename explains an empty or multiple selection with a message
             // instead of returning quietly.
-            if (allSenSelectedRecordsCount == 0)
+            if (selectedRecordsCount == 0)
             {
                 this.ShowMessageBox(new BelneLia.AspenCxs.CxsViewModel.CompositeEvents.ShowMessageBoxEventArgs
                 {
@@ -344,7 +344,7 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
                 });
                 return;
             }
-            else if (allSenSelectedRecordsCount > 1)
+            else if (selectedRecordsCount > 1)
             {
                 this.ShowMessageBox(new BelneLia.AspenCxs.CxsViewModel.CompositeEvents.ShowMessageBoxEventArgs
                 {
@@ -776,10 +776,10 @@ namespace BelneLia.LanroVex.MMForms.Utility.General
         {
             // Only the first selected row is opened; with no selection the double click does
             // nothing.
-            var idEnumator = GetSelectedIds().GetEnumerator();
-            if (idEnumator.MoveNext())
+            var idEnumerator = GetSelectedIds().GetEnumerator();
+            if (idEnumerator.MoveNext())
             {
-                string tgtNodeFullPath = ".!" + idEnumator.Current;
+                string tgtNodeFullPath = ".!" + idEnumerator.Current;
                 this.GoToNode(tgtNodeFullPath);
             }
             
